@@ -7,6 +7,11 @@ namespace ProfileFix.Tests
 {
   public class ProgramTests
   {
+    const string Mult1 = "Cockpit Vibration Mult1=\"{0}\" // Primary vibration multiplier affects eyepoint position (base magnitude is in VEH or cockpit file)";
+    const string Mult2 = "Cockpit Vibration Mult2=\"0.50000\" // Secondary vibration multiplier affects eyepoint orientation (base magnitude is in VEH or cockpit file)";
+    const string HeadPhysics = "Head Physics=\"{0}\" // Fraction of head physics movement applied to cockpit view (position AND rotation)";
+    const string Yaw = "Exaggerate Yaw=\"{0}\" // Visually exaggerates the heading angle of the vehicle by rotating the head (which may improve \"feel\")";
+
     [Fact]
     public void MainRewritesTheDefaultCockpitLinesOfTheProfile()
     {
@@ -14,10 +19,7 @@ namespace ProfileFix.Tests
       string profile = Path.Combine(folder, "Player.PLR");
       File.WriteAllLines(profile, new[]
       {
-        "Cockpit Vibration Mult1=\"1.00000\" // Primary vibration multiplier affects eyepoint position (base magnitude is in VEH or cockpit file)",
-        "Cockpit Vibration Mult2=\"0.50000\" // Secondary vibration multiplier affects eyepoint orientation (base magnitude is in VEH or cockpit file)",
-        "Head Physics=\"1.00000\" // Fraction of head physics movement applied to cockpit view (position AND rotation)",
-        "Exaggerate Yaw=\"0.20000\" // Visually exaggerates the heading angle of the vehicle by rotating the head (which may improve \"feel\")",
+        string.Format(Mult1, "1.00000"), Mult2, string.Format(HeadPhysics, "1.00000"), string.Format(Yaw, "0.20000"),
       });
       Directory.SetCurrentDirectory(folder);
 
@@ -27,10 +29,7 @@ namespace ProfileFix.Tests
 
       Assert.Equal(new[]
       {
-        "Cockpit Vibration Mult1=\"0.10000\" // Primary vibration multiplier affects eyepoint position (base magnitude is in VEH or cockpit file)",
-        "Cockpit Vibration Mult2=\"0.50000\" // Secondary vibration multiplier affects eyepoint orientation (base magnitude is in VEH or cockpit file)",
-        "Head Physics=\"0.00000\" // Fraction of head physics movement applied to cockpit view (position AND rotation)",
-        "Exaggerate Yaw=\"0.04000\" // Visually exaggerates the heading angle of the vehicle by rotating the head (which may improve \"feel\")",
+        string.Format(Mult1, "0.10000"), Mult2, string.Format(HeadPhysics, "0.00000"), string.Format(Yaw, "0.04000"),
       }, File.ReadAllLines(profile));
     }
   }
